@@ -55,7 +55,7 @@ public class Ekho : MonoBehaviour
 		}
         else
         {
-            Debug.Log("Oops! Make sure there are exactly two audio sources component on GlobalSoundManager.");
+            Debug.Log("Oops! Make sure there are exactly three audio sources component on GlobalSoundManager.");
         }
 	}
     public static void setMusicEnable(bool istrue)//设置是否播放背景音乐

@@ -1,0 +1,4 @@
+public class Camp
+{
+	public delegate void OnUICloseDelegate();
+}

@@ -1,0 +1,6 @@
+public class ChapterCollection
+{
+	public enum LineType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+public class SectionData
+{
+	public enum Mode
+	{
+	}
+}
