@@ -30,10 +30,8 @@ namespace UnityEngine
 		public static bool HasKey(string key) { return s_values.ContainsKey(key); }
 		public static int GetInt(string key, int defaultValue = 0) { return s_values.TryGetValue(key, out object v) ? (int)v : defaultValue; }
 		public static float GetFloat(string key, float defaultValue = 0f) { return s_values.TryGetValue(key, out object v) ? (float)v : defaultValue; }
-		public static string GetString(string key, string defaultValue = "") { return s_values.TryGetValue(key, out object v) ? (string)v : defaultValue; }
 		public static void SetInt(string key, int value) { s_values[key] = value; }
 		public static void SetFloat(string key, float value) { s_values[key] = value; }
-		public static void SetString(string key, string value) { s_values[key] = value; }
 		public static void DeleteAll() { s_values.Clear(); }
 	}
 
@@ -132,7 +130,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public static Camera main;
-		public bool orthographic = true;
 		public float orthographicSize = 160f;
 		public int pixelWidth = 480;
 		public int pixelHeight = 320;
@@ -213,7 +210,6 @@ namespace UnityEngine
 	{
 		static readonly System.Random s_random = new System.Random();
 		public static int Range(int min, int max) { return s_random.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)s_random.NextDouble() * (max - min); }
 	}
 
 	public static class Mathf
