@@ -7,7 +7,7 @@ public class AriesGame : MonoBehaviour
 {
 	public delegate void OnShipinRespone(string result);
 
-	public delegate void OnBuyDone();
+	public delegate void OnBuyDone(string productName);
 
 	public bool vedioExpBuff = false;
 
@@ -28,7 +28,7 @@ public class AriesGame : MonoBehaviour
 	{
 		BillingSdk.Pay(productName, delegate(bool paid) {
 			if (paid)
-				onDone();
+				onDone(productName);
 		});
 	}
 }

@@ -64,8 +64,7 @@ public class UISouvenirPush : MonoBehaviour
 		
 		Debug.Log("-------buySouvenirPush");
 		
-		// oncloseclick is passed as the purchase callback.
-		PersistentManager<AriesGame>.Instance.buySouvenirPush("product_SouvenireqPackage",oncloseclick);
+		PersistentManager<AriesGame>.Instance.buySouvenirPush("product_SouvenireqPackage",buyRespone);
 		
 	}
 	

@@ -160,9 +160,11 @@ public class ShopTests
 
 		GameScene.Tap(scene.m_souvenirPush, "buySouvenirPush");
 		Assert.True(scene.m_souvenirPush.gameObject.activeSelf);
+		Assert.Equal(0, PlayerPrefs.GetInt("SouvennirPush"));
 		Play.Paid(() => GameScene.Tap(scene.m_souvenirPush, "buySouvenirPush"));
 		Assert.False(scene.m_souvenirPush.gameObject.activeSelf);
 		Assert.Equal(1, closed);
+		Assert.Equal(1, PlayerPrefs.GetInt("SouvennirPush"));
 
 		scene.m_souvenirPush.show(delegate { closed++; });
 		GameScene.Tap(scene.m_souvenirPush, "oncloseclick");
