@@ -15,7 +15,7 @@ public class UISkillButton : MonoBehaviour {
 	/// </summary>
 	public void SetCD(float cd){
 			
-		m_cdMask.renderer.material.SetFloat("_CutOff",cd);
+		m_cdMask.renderer.material.SetFloat("_Cutoff",cd);
 	}
 
 	public void SetSkill(Skill skill){
@@ -34,7 +34,7 @@ public class UISkillButton : MonoBehaviour {
 		m_button.enabled = true;
 			
 		m_cdMask.SetSprite(skill.ID() + "m");
-		m_cdMask.renderer.material.SetFloat("_CutOff",1.0f);
+		m_cdMask.renderer.material.SetFloat("_Cutoff",1.0f);
 	}
 		
 	public void Drop(){

@@ -12,7 +12,7 @@ public struct tk2dUITouch {
 	/// <summary>
 	/// Builds a touch from separate values instead of a Unity Touch.
 	/// </summary>
-	public tk2dUITouch( TouchPhase _phase, int _fingerId, Vector2 _position, Vector2 _deltaPosition, float _deltaTime) {
+	public tk2dUITouch( TouchPhase _phase, int _fingerId, Vector2 _position, Vector2 _deltaPosition, float _deltaTime) : this() {
 		phase = _phase;
 		fingerId = _fingerId;
 		position = _position;
@@ -24,7 +24,7 @@ public struct tk2dUITouch {
 	/// Copies every field of a Unity Touch; the setters are private, so the value cannot change
 	/// afterwards.
 	/// </summary>
-	public tk2dUITouch( Touch touch ) {
+	public tk2dUITouch( Touch touch ) : this() {
 		phase = touch.phase;
 		fingerId = touch.fingerId;
 		position = touch.position;

@@ -167,9 +167,9 @@ public class ScriptTests
 		UISkillButton button = Play.Fresh().m_skillButton;
 		Material mask = button.m_cdMask.renderer.material;
 		button.SetCD(0.3f);
-		Assert.Equal(0.3f, mask.GetFloat("_CutOff"));
+		Assert.Equal(0.3f, mask.GetFloat("_Cutoff"));
 		button.SetSkill(new Skill("s00101", 5f));
-		Assert.Equal(1f, mask.GetFloat("_CutOff"));
+		Assert.Equal(1f, mask.GetFloat("_Cutoff"));
 		Assert.Equal("s00101a", button.m_ButtonSprite.spriteName);
 		Assert.Equal("s00101b", button.m_button.buttonDownSprite);
 		Assert.Equal("s00101m", button.m_cdMask.spriteName);
