@@ -176,13 +176,13 @@ public class ProductManager : MonoBehaviour
                 case Equipment.EquipmentType.Armor:                   
                     // Level and quality are used directly as list indexes, so each level must have
                     // an entry per quality value or this throws.
-                    adData = addcollection.m_armorAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+                    adData = addcollection.m_armorAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
                     break;
                 case Equipment.EquipmentType.Weapon:
-                    adData = addcollection.m_weaponAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+                    adData = addcollection.m_weaponAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
                     break;
                 case Equipment.EquipmentType.Trinket:
-                    adData = addcollection.m_trinketAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+                    adData = addcollection.m_trinketAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
                     break;
             }
 			Debug.Log("==================eqData is not null"+eqData.m_ID+"#"+(adData != null ? adData.m_ID.ToString() : "null"));
@@ -274,13 +274,13 @@ public class ProductManager : MonoBehaviour
                 switch (eqData.m_eqType)
                 {
                     case Equipment.EquipmentType.Armor:
-                        adData = addcollection.m_armorAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+                        adData = addcollection.m_armorAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
                         break;
                     case Equipment.EquipmentType.Weapon:
-                        adData = addcollection.m_weaponAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+                        adData = addcollection.m_weaponAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
                         break;
                     case Equipment.EquipmentType.Trinket:
-                        adData = addcollection.m_trinketAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+                        adData = addcollection.m_trinketAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
                         break;
                 }
                 Debug.Log("==================eqData is not null" + eqData.m_ID + "#" + (adData != null ? adData.m_ID.ToString() : "null"));

@@ -118,13 +118,13 @@ public class UISouvenirPush : MonoBehaviour
 			switch (eqData.m_eqType)
 			{
 			case Equipment.EquipmentType.Armor:
-				additData = additionDataCollection.m_armorAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+				additData = additionDataCollection.m_armorAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
 				break;
 			case Equipment.EquipmentType.Weapon:
-				additData = additionDataCollection.m_weaponAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+				additData = additionDataCollection.m_weaponAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
 				break;
 			case Equipment.EquipmentType.Trinket:
-				additData = additionDataCollection.m_trinketAdditionLDataList[(int)eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
+				additData = additionDataCollection.m_trinketAdditionLDataList[eqData.m_eqLevel].m_LQDataList[(int)quality].GrabOne();
 				break;
 			}
 			if (additData != null)
