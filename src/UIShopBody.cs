@@ -56,7 +56,7 @@ public class UIShopBody : MonoBehaviour {
 			
 		animation.Play("ShowScrollCover");
 			
-		Invoke("CallOnStorageCloseDelegate",0.3f);
+		Invoke("CallOnShopCloseDelegate",0.3f);
 	}
 	
 	void EnableOperation(){
@@ -85,7 +85,7 @@ public class UIShopBody : MonoBehaviour {
 		}
 	}
 		
-	void CallOnStorageCloseDelegate(){
+	void CallOnShopCloseDelegate(){
 			
 		if(m_onUICloseDelegate != null){
 			m_onUICloseDelegate();
