@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Timing utility for 2D Toolkit UI ignores the ?time scale and provides consistent delta in both device and editor
+/// Timing utility for 2D Toolkit UI ignores the time scale and provides consistent delta in both device and editor
 /// </summary>
 
 public static class tk2dUITime 
